@@ -1,0 +1,40 @@
+using System.Windows;
+using System.Windows.Controls;
+using ch.cyberduck.core.updater;
+using I18n = Ch.Iterate.Mountainduck.Windows.I18n.UpdaterStrings;
+
+#nullable enable
+
+namespace Ch.Iterate.Mountainduck.Windows.Controls {
+    internal class UpdaterMenuItem : MenuItem, UpdateChecker.Handler {
+        private readonly UpdateChecker updater;
+
+        public UpdaterMenuItem(UpdateChecker updater) {
+            this.updater = updater;
+            // Stays hidden until an update is reported through handle.
+            Visibility = Visibility.Collapsed;
+            AddHandler(ClickEvent, new RoutedEventHandler(OnClicked));
+        }
+
+        public bool handle(ch.cyberduck.core.updater.UpdateChecker.Update ucu) {
+            // The checker may call from a background thread, so the UI change is marshalled to the
+            // dispatcher; Invoke blocks until it is applied.
+            Dispatcher.Invoke(() => WithUpdate(ucu));
+            // Returns false for every update.
+            return false;
+        }
+
+        public void quit() {
+        }
+
+        private void WithUpdate(ch.cyberduck.core.updater.UpdateChecker.Update ucu) {
+            Header = $"{string.Format(I18n.VersionP1IsNowAvailable, ucu.getDisplayVersionString())}. {I18n.InstallAndRelaunch}…";
+            Visibility = Visibility.Visible;
+        }
+
+        private void OnClicked(object sender, RoutedEventArgs e) {
+            // Passing false runs the check again with this item as the menu entry shown.
+            updater.check(false);
+        }
+    }
+}
