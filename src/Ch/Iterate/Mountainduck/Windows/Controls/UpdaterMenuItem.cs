@@ -1,7 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using ch.cyberduck.core.updater;
-using I18n = Ch.Iterate.Mountainduck.Windows.I18n.UpdaterStrings;
+using I18n = ch.iterate.mountainduck.windows.i18n.UpdaterStrings;
 
 #nullable enable
 

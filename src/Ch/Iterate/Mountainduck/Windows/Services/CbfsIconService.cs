@@ -2,7 +2,6 @@ using org.apache.logging.log4j;
 using Ch.Cyberduck.Core.Refresh.Services;
 using ch.iterate.mountainduck.fs;
 using ch.iterate.mountainduck.service;
-using ch.iterate.mountainduck.windows.Facade;
 using Ch.Iterate.Mountainduck.Fs.Cbfs;
 
 namespace ch.iterate.mountainduck.windows.Services

@@ -1,10 +1,8 @@
 using org.apache.logging.log4j;
 using ch.iterate.mountainduck.service;
-using ch.iterate.mountainduck.windows.Facade;
 using System;
 using System.Threading;
 using System.Windows;
-using ch.iterate.mountainduck.windows.Interop;
 using ch.cyberduck.core.exception;
 
 namespace ch.iterate.mountainduck.windows.Services

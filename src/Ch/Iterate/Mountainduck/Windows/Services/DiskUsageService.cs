@@ -4,7 +4,6 @@ using System.IO;
 using ch.cyberduck.core;
 using ch.cyberduck.core.features;
 using ch.cyberduck.core.exception;
-using ch.iterate.mountainduck.windows.Interop;
 
 namespace ch.iterate.mountainduck.windows.Services
 {

@@ -4,7 +4,6 @@ using ch.iterate.mountainduck.fs;
 using ch.iterate.mountainduck.service;
 using ch.iterate.mountainduck.windows.Controller;
 using ch.iterate.mountainduck.windows.Extensions;
-using ch.iterate.mountainduck.windows.Facade;
 using ch.iterate.mountainduck.windows.Views;
 using ch.cyberduck.core.preferences;
 using Microsoft.Extensions.DependencyInjection;

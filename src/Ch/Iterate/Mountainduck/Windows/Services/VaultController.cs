@@ -17,8 +17,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using java.lang;
-using ch.iterate.mountainduck.windows.Facade;
-using ch.iterate.mountainduck.windows.Interop;
 
 namespace ch.iterate.mountainduck.windows.Services
 {
