@@ -6,7 +6,6 @@ using Xunit;
 namespace Tests
 {
     /// <summary>The string tables look their keys up through the locale the host hands in.</summary>
-    [Collection("Locale")]
     public class StringsTests
     {
         /// <summary>The host's locale: a translation per table and key.</summary>
