@@ -11,7 +11,8 @@ using Ch.Cyberduck.Core.Refresh.Services;
 namespace ch.iterate.mountainduck.windows.Controller
 {
 	/// <summary>
-	/// Data context of the info window: the name and path of each selected file.
+	/// Data context of the info window: the name and path of each selected file. It takes what
+	/// ExplorerInfoService hands over; the window shows the selection only.
 	/// </summary>
 	public class InfoController
 	{
