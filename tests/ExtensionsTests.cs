@@ -35,6 +35,27 @@ namespace Tests
             Assert.False(resetEvent.IsSet);
             guard.Dispose();
             Assert.True(resetEvent.IsSet);
+
+            // Threads that find the event signaled at once still enter one at a time.
+            var inside = 0;
+            var overlapped = false;
+            for (var round = 0; round < 200 && !overlapped; round++)
+            {
+                using var start = new Barrier(4);
+                var threads = Enumerable.Range(0, 4).Select(_ => new Thread(() =>
+                {
+                    start.SignalAndWait();
+                    using (resetEvent.Lock())
+                    {
+                        overlapped |= Interlocked.Increment(ref inside) > 1;
+                        Thread.Sleep(1);
+                        Interlocked.Decrement(ref inside);
+                    }
+                })).ToList();
+                threads.ForEach(thread => thread.Start());
+                threads.ForEach(thread => thread.Join());
+            }
+            Assert.False(overlapped);
         }
 
         [Fact]

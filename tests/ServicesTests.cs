@@ -31,7 +31,8 @@ namespace Tests
                 Assert.Equal($"Unable to retrieve metadata etag for {path}", get.Message);
                 var set = Assert.Throws<java.io.IOException>(() => storage.set(file, key, java.nio.ByteBuffer.wrap(new byte[] { 1 })));
                 Assert.Equal($"Unable to write metadata etag for {path}", set.Message);
-                storage.delete(file, key);
+                var delete = Assert.Throws<java.io.IOException>(() => storage.delete(file, key));
+                Assert.Equal($"Unable to delete metadata etag for {path}", delete.Message);
             }
             finally
             {

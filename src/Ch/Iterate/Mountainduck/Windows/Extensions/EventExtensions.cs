@@ -74,10 +74,17 @@ namespace ch.iterate.mountainduck.windows.Extensions {
 
         private class ManualResetEventWaitHandleDisposable : HandleLock<System.Threading.ManualResetEventSlim> {
             public ManualResetEventWaitHandleDisposable(System.Threading.ManualResetEventSlim handle, System.Action constructed, System.Action disposed) : base(handle, constructed, disposed) {
-                // Wait followed by Reset is not atomic. Two threads can both pass Wait before
-                // either resets the event.
-                Handle.Wait();
-                Handle.Reset();
+                // Several threads can pass Wait together, so only the one that still finds the event
+                // set under the lock resets it; the others wait again.
+                while (true) {
+                    Handle.Wait();
+                    lock (Handle) {
+                        if (Handle.IsSet) {
+                            Handle.Reset();
+                            break;
+                        }
+                    }
+                }
             }
 
             /// <summary>

@@ -56,10 +56,12 @@ namespace ch.iterate.mountainduck.windows.Services
 				catch (Exception e)
 				{
 					string message = $"Unable to delete metadata {key} for {f}";
-					// A failure is rethrown only when the stream handle was obtained first. If the
-					// lookup itself fails, the error is swallowed.
 					if(streamInfo is not null) {
 						throw new java.io.IOException(FormatMessage(streamInfo, message), e);
+					}
+					// Only a missing file is no failure, as it holds no metadata to delete.
+					if(e is not FileNotFoundException) {
+						throw new java.io.IOException(message, e);
 					}
 				}
 			}
@@ -196,8 +198,8 @@ namespace ch.iterate.mountainduck.windows.Services
 				}
 				if (result == ERROR_MORE_DATA)
 				{
-					// The pool may hand back a larger buffer than was asked for, so the span can
-					// hold extra default entries beyond lsn_needed.
+					// The pool may hand back a larger buffer than was asked for, so only the first
+					// lsn_needed entries are listed.
 					using var results = MemoryPool<RM_PROCESS_INFO>.Shared.Rent((int) lsn_needed);
 					Span<RM_PROCESS_INFO> lsrmpinfo = results.Memory.Span;
 					result = Cbfs.RmGetList(sessionId, ref lsn_needed, ref lsrmpinfo, ref bufferSize);
@@ -207,7 +209,7 @@ namespace ch.iterate.mountainduck.windows.Services
 						resultText.WriteLine($"Failure getting list: {result:X8}");
 						return;
 					}
-					foreach (var info in lsrmpinfo)
+					foreach (var info in lsrmpinfo.Slice(0, (int) lsn_needed))
 					{
 						resultText.WriteLine($"App: {info.strAppName} (#{info.Process.dwProcessId}, {(RM_APP_STATUS)info.AppStatus})");
 					}
