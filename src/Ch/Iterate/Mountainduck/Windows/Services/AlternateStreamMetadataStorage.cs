@@ -139,10 +139,9 @@ namespace ch.iterate.mountainduck.windows.Services
 			}
 			resultText.AppendLine();
 			using var resultWriter = new StringWriter(resultText);
-			var resultTextIndented = new IndentedTextWriter(resultWriter) {
+			using var resultDocument = new IndentedTextWriter(resultWriter) {
 				Indent = 4
 			};
-			using var resultDocument = resultTextIndented;
 			FormatProcessesInUse(streamInfo, resultDocument);
 		}
 
@@ -161,8 +160,7 @@ namespace ch.iterate.mountainduck.windows.Services
 
 			// The session key comes from the hash of the stream path, written as 8 hex digits. For
 			// example, a hash of 255 gives "000000FF".
-			int fileIdent = streamInfo.FullPath.GetHashCode();
-			string sessionKey = fileIdent.ToString("X8");
+			string sessionKey = streamInfo.FullPath.GetHashCode().ToString("X8");
 			result = Cbfs.RmStartSession(out sessionId, 0, sessionKey);
 			if (result != 0)
 			{
@@ -189,9 +187,9 @@ namespace ch.iterate.mountainduck.windows.Services
 				}
 
 				// The first call only asks for the needed count. A return of 0 means no process
-				// holds the resources. ERROR_MORE_DATA means there are lsn_needed entries to
+				// holds the resources. ERROR_MORE_DATA means there are processInfoNeeded entries to
 				// fetch.
-				result = Cbfs.RmGetList(sessionId, out uint lsn_needed, default, out uint bufferSize);
+				result = Cbfs.RmGetList(sessionId, out uint processInfoNeeded, default, out uint bufferSize);
 				if (result == 0)
 				{
 					resultText.WriteLine("No locks found.");
@@ -199,17 +197,17 @@ namespace ch.iterate.mountainduck.windows.Services
 				if (result == ERROR_MORE_DATA)
 				{
 					// The pool may hand back a larger buffer than was asked for, so only the first
-					// lsn_needed entries are listed.
-					using var results = MemoryPool<RM_PROCESS_INFO>.Shared.Rent((int) lsn_needed);
-					Span<RM_PROCESS_INFO> lsrmpinfo = results.Memory.Span;
-					result = Cbfs.RmGetList(sessionId, ref lsn_needed, ref lsrmpinfo, ref bufferSize);
+					// processInfoNeeded entries are listed.
+					using var results = MemoryPool<RM_PROCESS_INFO>.Shared.Rent((int) processInfoNeeded);
+					Span<RM_PROCESS_INFO> affectedApps = results.Memory.Span;
+					result = Cbfs.RmGetList(sessionId, ref processInfoNeeded, ref affectedApps, ref bufferSize);
 
 					if (result != 0)
 					{
 						resultText.WriteLine($"Failure getting list: {result:X8}");
 						return;
 					}
-					foreach (var info in lsrmpinfo.Slice(0, (int) lsn_needed))
+					foreach (var info in affectedApps.Slice(0, (int) processInfoNeeded))
 					{
 						resultText.WriteLine($"App: {info.strAppName} (#{info.Process.dwProcessId}, {(RM_APP_STATUS)info.AppStatus})");
 					}
