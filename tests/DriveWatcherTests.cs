@@ -18,7 +18,7 @@ namespace Tests
         {
             // Mono's X11 driver cannot create a window without caption.
             var sink = typeof(DriveWatcher).GetNestedType("DeviceChangeSink", Private);
-            ((CreateParams) sink.GetField("WPF_FS_DriveNotifyWatcher", Private).GetValue(null)).Caption = "DriveWatcher";
+            ((CreateParams) sink.GetField("NotifyWindowParams", Private).GetValue(null)).Caption = "DriveWatcher";
         }
 
         /// <summary>Hands a device removal message for the drives of the mask to the watcher's window.</summary>

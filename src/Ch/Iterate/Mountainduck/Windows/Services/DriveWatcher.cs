@@ -101,13 +101,13 @@ public sealed class DriveWatcher : IDriveService, IDisposable {
 		/// <summary>Handles Device Change notifications</summary>
 		private readonly DriveWatcher watcher;
 
-		static readonly CreateParams WPF_FS_DriveNotifyWatcher = new();
+		static readonly CreateParams NotifyWindowParams = new();
 
 		unsafe public DeviceChangeSink(DriveWatcher watcher)
 		{
 			this.watcher = watcher;
 			// Creates a hidden window so that WM_DEVICECHANGE (0x0219) messages reach WndProc.
-			base.CreateHandle(DeviceChangeSink.WPF_FS_DriveNotifyWatcher);
+			base.CreateHandle(DeviceChangeSink.NotifyWindowParams);
 
 			var notifyDevice = new DEV_BROADCAST_VOLUME {
 				dbcv_size = (uint) Marshal.SizeOf<DEV_BROADCAST_VOLUME>(),
@@ -224,10 +224,10 @@ public sealed class DriveWatcher : IDriveService, IDisposable {
 				if (driveLetter is not ('\0')) {
 					if (this.watcher.Filtered(driveLetter)) {
 						// Ok, so fire the event handler
-						var removalTask = new DriveChangedEventArgs(String.Format("{0}:\\", driveLetter));
+						var removalArgs = new DriveChangedEventArgs(String.Format("{0}:\\", driveLetter));
 
 						// Raise the event out-of-band on the thread-pool
-						_ = ThreadPool.QueueUserWorkItem(watcher.OnDriveRemoved, removalTask);
+						_ = ThreadPool.QueueUserWorkItem(watcher.OnDriveRemoved, removalArgs);
 					}
 				}
 			}
