@@ -16,10 +16,10 @@ namespace Ch.Iterate.Mountainduck.Windows.Controls {
             AddHandler(ClickEvent, new RoutedEventHandler(OnClicked));
         }
 
-        public bool handle(ch.cyberduck.core.updater.UpdateChecker.Update ucu) {
+        public bool handle(UpdateChecker.Update update) {
             // The checker may call from a background thread, so the UI change is marshalled to the
             // dispatcher; Invoke blocks until it is applied.
-            Dispatcher.Invoke(() => WithUpdate(ucu));
+            Dispatcher.Invoke(() => WithUpdate(update));
             // Returns false for every update.
             return false;
         }
@@ -27,8 +27,8 @@ namespace Ch.Iterate.Mountainduck.Windows.Controls {
         public void quit() {
         }
 
-        private void WithUpdate(ch.cyberduck.core.updater.UpdateChecker.Update ucu) {
-            Header = $"{string.Format(I18n.VersionP1IsNowAvailable, ucu.getDisplayVersionString())}. {I18n.InstallAndRelaunch}…";
+        private void WithUpdate(UpdateChecker.Update update) {
+            Header = $"{string.Format(I18n.VersionP1IsNowAvailable, update.getDisplayVersionString())}. {I18n.InstallAndRelaunch}…";
             Visibility = Visibility.Visible;
         }
 
